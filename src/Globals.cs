@@ -19,6 +19,8 @@ namespace OutlookMessageAddin
         {
         }
         
+        static ThisAddIn _ThisAddIn;
+        
         internal static ThisAddIn ThisAddIn
         {
             get
