@@ -61,9 +61,9 @@ namespace OutlookMessageAddin
                 return;
             }
             mailitem.To = Strings.Replace(mailitem.To, ".obtavex.nl", "", 1, -1, CompareMethod.Binary) + ".obtavex.nl";
-            // After the replace, a count other than one shows the address still holds the suffix
-            // in another case form, since both calls match case-sensitively.
-            if (CountStringOccurances(mailitem.To, ".obtavex.nl") != 1) { 
+            // After the append, a count other than one shows the address still holds obtavex.nl, in
+            // any case form: its own domain, or a suffix the case-sensitive replace kept.
+            if (CountStringOccurances(Strings.LCase(mailitem.To), "obtavex.nl") != 1) { 
                 MessageBox.Show("Je kunt geen aangetekende mail sturen naar een obtavex.nl adres.");
                 return;
             }

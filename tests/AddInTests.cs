@@ -83,6 +83,7 @@ public class AddInTests
     [InlineData("jan@example.nl", "Test", "", "piet@example.nl")]
     [InlineData("jan@example.nl", "", "", "")]
     [InlineData("jan@aa.obta.obtavex.nlvex.nl", "Test", "", "")]
+    [InlineData("Info@ObtaVex.nl", "Test", "", "")]
     public void RefusedMessageShowsOneDialogAndIsNotSent(string to, string subject, string cc, string bcc)
     {
         var mail = new MailItem { To = to, Subject = subject, CC = cc, BCC = bcc };
