@@ -76,7 +76,7 @@ namespace OutlookMessageAddin
 
         public int CountStringOccurances(string strStringToCheck, string strValueToCheck)
         {
-            int CountStringOccurancesRet = default;
+            int count = 0;
             int SubStringFoundPosition;
             int StartPosition = 1;
             int loop = Strings.Len(strStringToCheck);
@@ -91,11 +91,11 @@ namespace OutlookMessageAddin
                 }
                 else
                 {
-                    CountStringOccurancesRet = CountStringOccurancesRet + 1;
+                    count = count + 1;
                     StartPosition = SubStringFoundPosition + Strings.Len(strValueToCheck);
                 }
             }
-            return CountStringOccurancesRet;
+            return count;
         }
 
         public bool IsValidEmailFormat(string s)
